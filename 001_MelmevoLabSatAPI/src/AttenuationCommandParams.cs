@@ -1,0 +1,31 @@
+namespace Melmevo.LabSatAPI
+{
+    public class AttenuationCommandParams : ChannelApplyCommandParamsBase, ILabSatCommandParameters
+    {
+        /// <summary>
+        /// Sets the attenuation level.
+        /// </summary>
+        /// <value>
+        /// The attenuation level.
+        /// </value>
+        public int? AttenuationLevel { private get; set; }
+
+        /// <summary>
+        /// Gets the attenuation telNet command string. (private)
+        /// </summary>
+        /// <returns></returns>
+        [LabSatTelnetCommand("")]
+        internal string AttenuationTelNetCommandString
+        {
+            get
+            {
+                string telnetSU = string.Empty;
+                // Produces the level, then the channel list. For example, level 10 with GPS and
+                // BDS gives "10,GPS,BDS", and no level with GPS gives ",GPS".
+                telnetSU += !this.AttenuationLevel.HasValue ? "" : this.AttenuationLevel.ToString();
+                telnetSU += this.Channels == string.Empty ? "" : "," + this.Channels;
+                return telnetSU;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace Melmevo.LabSatAPI
+{
+    internal struct ConfigSetupCommandComOptions : IConfigSetupCommandComOptions
+    {
+        public ChannelDigitalRecordModeCom Channel1DigitalRecordMode { get; set; }
+        public ChannelDigitalRecordModeCom Channel2DigitalRecordMode { get; set; }
+        public ChannelDigitalRecordModeCom Channel3DigitalRecordMode { get; set; }
+        public YesNoNotSet PowerSavingMode { get; set; }
+        public ExternalReferenceCom SetExternalRef { get; set; }
+        public DateTime SetDeviceTime { get; set; }
+        public YesNoNotSet UseUtcTime { get; set; }
+
+        /// <summary>
+        /// SetDeviceTime is not touched here. Its default of 1 January year 1 is what
+        /// ConfigSetupCommandCom treats as no time, and a time set by a caller stays after Reset.
+        /// </summary>
+        public void Reset()
+        {
+            this.Channel1DigitalRecordMode = ChannelDigitalRecordModeCom.NotSet;
+            this.Channel2DigitalRecordMode = ChannelDigitalRecordModeCom.NotSet;
+            this.Channel3DigitalRecordMode = ChannelDigitalRecordModeCom.NotSet;
+            this.PowerSavingMode = YesNoNotSet.NotSet;
+            this.SetExternalRef = ExternalReferenceCom.NotSet;
+            this.UseUtcTime = YesNoNotSet.NotSet;
+        }
+    }
+}

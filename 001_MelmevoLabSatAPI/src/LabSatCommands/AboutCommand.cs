@@ -1,0 +1,9 @@
+namespace Melmevo.LabSatAPI.LabSatCommands
+{
+    /// <summary>
+    /// Response to ABOUT? query
+    /// </summary>
+    class AboutCommand
+    {
+    }
+}
