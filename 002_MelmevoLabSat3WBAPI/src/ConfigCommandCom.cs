@@ -1,3 +1,4 @@
+using Melmevo.LabSatAPI;
 using System;
 using System.Runtime.InteropServices;
 

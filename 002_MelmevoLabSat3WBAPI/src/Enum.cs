@@ -30,4 +30,30 @@ namespace Melmevo.LabSat3WBAPI {
         _1 = 1,
         _2 = 2
     }
+
+    /// <summary>
+    /// Bandwidth in MHz.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    public enum Bandwith {
+        NotSet = -1,
+        _10 = 10,
+        _30 = 30,
+        _56 = 56
+    }
+
+    [System.Runtime.InteropServices.ComVisible(true)]
+    public enum Databits {
+        NotSet = -1,
+        _7 = 7,
+        _8 = 8
+    }
+
+    [System.Runtime.InteropServices.ComVisible(true)]
+    public enum ClockReference {
+        NotSet = -1,
+        TCXO = 0,
+        OCXO = 1,
+        EXT = 2
+    }
 }

@@ -1,3 +1,4 @@
+using Melmevo.LabSatAPI;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;

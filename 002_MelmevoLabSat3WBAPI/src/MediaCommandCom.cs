@@ -1,3 +1,4 @@
+using Melmevo.LabSatAPI;
 using System.Runtime.InteropServices;
 
 namespace Melmevo.LabSat3WBAPI
