@@ -41,7 +41,7 @@ namespace Melmevo.Telnet
         {
             get
             {
-                return this.tcpClient != null && this.tcpClient.Connected;
+                return this.tcpClient.Connected;
             }
         }
 

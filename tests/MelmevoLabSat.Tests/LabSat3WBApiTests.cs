@@ -14,11 +14,12 @@ namespace MelmevoLabSat.Tests
     {
         private readonly LabSatApiCom api = new LabSatApiCom { SerialNumberOrIpAddress = "127.0.0.1" };
 
+        /// <summary>
+        /// The target by IP address is the one every other test here uses.
+        /// </summary>
         [Fact]
-        public void W1_TargetByIpAddressOrByVersionAndSerial()
+        public void W1_TargetByVersionAndSerialNamesTheHost()
         {
-            LabSatApiTests.AssertRun(this.api.Find.Command, "FIND");
-
             this.api.Version = 3;
             this.api.SerialNumberOrIpAddress = "123";
             Exception exc = Assert.Throws<Exception>(() => this.api.Find.Command.Run());
