@@ -13,8 +13,8 @@ namespace Melmevo.LabSatAPI
         public YesNoNotSet UseUtcTime { get; set; }
 
         /// <summary>
-        /// SetDeviceTime is not touched here. Its default of 1 January year 1 is what
-        /// ConfigSetupCommandCom treats as no time, and a time set by a caller stays after Reset.
+        /// SetDeviceTime returns to its default of 1 January year 1, which ConfigSetupCommandCom
+        /// treats as no time.
         /// </summary>
         public void Reset()
         {
@@ -24,6 +24,7 @@ namespace Melmevo.LabSatAPI
             this.PowerSavingMode = YesNoNotSet.NotSet;
             this.SetExternalRef = ExternalReferenceCom.NotSet;
             this.UseUtcTime = YesNoNotSet.NotSet;
+            this.SetDeviceTime = default(DateTime);
         }
     }
 }

@@ -68,13 +68,16 @@ namespace Melmevo.LabSatAPI
         {
             // Matches escape sequences such as ESC[0;32m: ESC, '[', any run of digits, ';' or '=',
             // then one letter.
-            var pattern = "\\x1b\\[[=;0-9]*[a-zA-z]";
+            var pattern = "\\x1b\\[[=;0-9]*[a-zA-Z]";
 
             // Remove the formatting from the returned value and add to a list so we can read each value
             var resultValueList = Regex.Matches(val, pattern).Cast<Match>().ToList();
 
             // Remove each value make up the Telnet formatting string
-            resultValueList.ForEach(match => val = val.Replace(match.Value, "").Replace("LABSATV3 >", "").Replace("LABSAT_V3 >", "").Replace("  ", " "));
+            resultValueList.ForEach(match => val = val.Replace(match.Value, ""));
+
+            // The prompt and double spaces are removed whether or not any formatting was found.
+            val = val.Replace("LABSATV3 >", "").Replace("LABSAT_V3 >", "").Replace("  ", " ");
 
             return val;
         }

@@ -222,6 +222,7 @@ namespace Melmevo.LabSatAPI
                 }
                 catch (Exception exc)
                 {
+                    labSatConnection.Disconnect();
                     this.ErrorEncountered = true;
                     // Names the target as "V<version>_<serial>", or just "IPADDRESS" when an
                     // address was used.
@@ -277,9 +278,17 @@ namespace Melmevo.LabSatAPI
                     //Generate telnet commands for auto-status-queries after each command. (We exclude doing this if the command is already a query by checking for LabSatQueryCommandParameters commands
                     if (LabSatAPISettings.GetLabSatAPISettings().QueryStatusAfterEachCommand && !(commandparams is LabSatQueryCommandParameters))
                     {
+                        // The query runs through this same command, so the command's own results
+                        // are kept and put back afterwards.
+                        string commandText = this.CommandText;
+                        string outputText = this.OutputText;
+                        bool errorEncountered = this.ErrorEncountered;
                         string statusResults = this.QueryStatus();
                         System.Diagnostics.Debug.WriteLine(statusResults);
                         logger.Info(commandparams.GetType().ToString() + Environment.NewLine + statusResults);
+                        this.CommandText = commandText;
+                        this.OutputText = outputText;
+                        this.ErrorEncountered = errorEncountered;
                     }
                 }
                 

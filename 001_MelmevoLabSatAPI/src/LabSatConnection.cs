@@ -54,6 +54,8 @@ namespace Melmevo.LabSatAPI
             // example, version 3 and model "123" give "LabSatV3_123".
             string name = "LabSatV" + labsatVersion + "_" + modelNumber;
 
+            // An earlier connection is closed before it is replaced.
+            Disconnect();
             TelnetConnection = new TelnetConnection(name, TelnetPort);
 
             IsConnected = TelnetConnection.IsConnected;
@@ -76,6 +78,7 @@ namespace Melmevo.LabSatAPI
             // IsConnected untouched from any earlier connection.
             if(IPAddress.TryParse(labSatIpAddress, out IPAddress addr))
             {
+                Disconnect();
                 TelnetConnection = new TelnetConnection(labSatIpAddress, TelnetPort);
 
                 IsConnected = TelnetConnection.IsConnected;
@@ -106,9 +109,8 @@ namespace Melmevo.LabSatAPI
         {
             if(TelnetConnection != null)
             {
-                // IsConnected on this class is not cleared here; only the telnet connection's own
-                // flag changes.
                 TelnetConnection.Disconnect();
+                IsConnected = false;
 
                 if(LabSatAPISettings.GetLabSatAPISettings().OutputDebugInformation)
                 {

@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 namespace Melmevo.LabSat3WBAPI
 {
     /// <summary>
-    /// Reset leaves SetDeviceTime untouched; after Reset on a fresh struct it is default(DateTime),
-    /// 1 January of year 1.
+    /// Reset returns SetDeviceTime to default(DateTime), 1 January of year 1, which counts as no
+    /// time given.
     /// </summary>
     struct ConfigSetupCommandComOptions : IConfigSetupCommandComOptions
     {
@@ -29,6 +29,7 @@ namespace Melmevo.LabSat3WBAPI
             PowerSavingMode = YesNoNotSet.NotSet;
             SetExternalRef = ClockReference.NotSet;
             UseUtcTime = YesNoNotSet.NotSet;
+            SetDeviceTime = default(DateTime);
         }
     }
     [ClassInterface(ClassInterfaceType.None)]

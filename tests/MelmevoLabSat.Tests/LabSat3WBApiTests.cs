@@ -58,6 +58,9 @@ namespace MelmevoLabSat.Tests
         public void W5_ConfigSetup()
         {
             IConfigSetupCommandComOptions options = this.api.Config.ConfigSetup.Options;
+            // Reset drops an earlier time, so none is sent.
+            options.SetDeviceTime = new DateTime(2026, 3, 5, 14, 7, 9);
+            options.Reset();
             options.PowerSavingMode = YesNoNotSet.Yes;
             options.SetExternalRef = ClockReference.OCXO;
             options.UseUtcTime = YesNoNotSet.Yes;

@@ -84,6 +84,11 @@ namespace MelmevoLabSat.Tests
             options.Channel2DigitalRecordMode = ChannelDigitalRecordModeCom.DIG;
             AssertRun(this.api.Config.ConfigSetup.Command, "CONF:SETUP:PSAV:N", "CONF:SETUP:EXT:OCXO", "CONF:SETUP:TIME:UTC:N",
                 "CONF:SETUP:TIME:MAN:26:3:5:14:07:09", "CONF:SETUP:DIGI:CH1:CAN", "CONF:SETUP:DIGI:CH2:DIGI");
+
+            // Reset drops the time, so it is not sent again.
+            options.Reset();
+            options.PowerSavingMode = YesNoNotSet.No;
+            AssertRun(this.api.Config.ConfigSetup.Command, "CONF:SETUP:PSAV:N");
         }
 
         [Fact]
@@ -246,6 +251,10 @@ namespace MelmevoLabSat.Tests
                 LabSatAPISettings.SetLabSatAPISettings();
             }
 
+            // The command's own lines and reply are kept, not the status query's.
+            Assert.Equal("REC:FILE:" + file + Environment.NewLine, this.api.RecordFile.Command.CommandText);
+            Assert.Contains("OK:REC:FILE:" + file + "\r\n", this.api.RecordFile.Command.OutputText);
+
             LogManager.Flush();
             using (StreamReader log = new StreamReader(new FileStream(Path.Combine(AppContext.BaseDirectory, "LabSatAPI.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
@@ -263,6 +272,16 @@ namespace MelmevoLabSat.Tests
 
             noise.Execute(new NoiseCommandParameters { NoiseLevel = 63 });
             Assert.False(noise.ErrorEncountered);
+        }
+
+        [Fact]
+        public void DisconnectClearsIsConnected()
+        {
+            LabSatConnection connection = new LabSatConnection();
+            connection.Connect("127.0.0.1");
+            Assert.True(connection.IsConnected);
+            connection.Disconnect();
+            Assert.False(connection.IsConnected);
         }
 
         [Fact]
