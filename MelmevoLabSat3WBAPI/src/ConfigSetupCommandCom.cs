@@ -70,7 +70,7 @@ namespace Melmevo.LabSat3WBAPI
         /// Returns the enum member whose integer equals value, or null when no defined member
         /// matches.
         /// </summary>
-        static ClockReference? GetClockReferenceModecom(ClockReference value)
+        static ClockReference? GetClockReferenceModeCom(ClockReference value)
         {
             foreach (ClockReference mode in Enum.GetValues(typeof(ClockReference)).Cast<int>().Where(i => i == (int)value))
             {

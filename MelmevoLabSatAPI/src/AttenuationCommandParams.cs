@@ -19,12 +19,12 @@ namespace Melmevo.LabSatAPI
         {
             get
             {
-                string telnetSU = string.Empty;
+                string commandString = string.Empty;
                 // Produces the level, then the channel list. For example, level 10 with GPS and
                 // BDS gives "10,GPS,BDS", and no level with GPS gives ",GPS".
-                telnetSU += !this.AttenuationLevel.HasValue ? "" : this.AttenuationLevel.ToString();
-                telnetSU += this.Channels == string.Empty ? "" : "," + this.Channels;
-                return telnetSU;
+                commandString += !this.AttenuationLevel.HasValue ? "" : this.AttenuationLevel.ToString();
+                commandString += this.Channels == string.Empty ? "" : "," + this.Channels;
+                return commandString;
             }
         }
     }

@@ -18,15 +18,15 @@ namespace Melmevo.LabSatAPI
                 {
                     return string.Empty;
                 }
-                string matrixChannelSu = (Convert.ToBoolean(this.ApplyToGPSChannel) ? "GPS," : "")
+                string channels = (Convert.ToBoolean(this.ApplyToGPSChannel) ? "GPS," : "")
                   + (Convert.ToBoolean(ApplyToGLONASSChannel) ? "GLO," : "")
                   + (Convert.ToBoolean(ApplyToBEIDOUChannel) ? "BDS," : "");
-                if (matrixChannelSu != string.Empty)
+                if (channels != string.Empty)
                 {
                     // Drops the trailing comma, e.g. "GPS,BDS," becomes "GPS,BDS".
-                    matrixChannelSu = matrixChannelSu.Substring(0, matrixChannelSu.Length - 1);
+                    channels = channels.Substring(0, channels.Length - 1);
                 }
-                return matrixChannelSu;
+                return channels;
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Melmevo.LabSatAPI
                 Channel1DigitalRecordMode = GetChannelDigitalRecordModeCom(Options.Channel1DigitalRecordMode),
                 Channel2DigitalRecordMode = GetChannelDigitalRecordModeCom(Options.Channel2DigitalRecordMode),
                 PowerSavingMode = ComBase.GetYesNoOrNotSet(Options.PowerSavingMode),
-                SetExternalRef = GetExternalReferenceModecom(Options.SetExternalRef),
+                SetExternalRef = GetExternalReferenceModeCom(Options.SetExternalRef),
                 UseUTCTime = ComBase.GetYesNoOrNotSet(Options.UseUtcTime)
             };
 
@@ -45,7 +45,7 @@ namespace Melmevo.LabSatAPI
         /// Returns null only when value is not a defined ExternalReferenceCom member; otherwise its
         /// number is cast straight to ExternalReference.
         /// </summary>
-        private static ExternalReference? GetExternalReferenceModecom(ExternalReferenceCom value)
+        private static ExternalReference? GetExternalReferenceModeCom(ExternalReferenceCom value)
         {
             ExternalReference? rtn = null;
             foreach (int i in Enum.GetValues(typeof(ExternalReferenceCom)).Cast<int>().Where(v => v == (int)value))

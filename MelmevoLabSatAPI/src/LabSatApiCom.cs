@@ -118,13 +118,13 @@ namespace Melmevo.LabSatAPI
                 }
                 else
                 {
-                    int newVersion;
+                    int serialNumber;
                     // A serial number is only accepted when the whole string parses as an int
                     // greater than zero. For example, "1234" is kept, while "0", "-5" and "A12"
                     // are dropped.
-                    if (int.TryParse(serialNumberOrIpAddress, out newVersion))
+                    if (int.TryParse(serialNumberOrIpAddress, out serialNumber))
                     {
-                        if (newVersion > 0)
+                        if (serialNumber > 0)
                         {
                             SerialNumber = serialNumberOrIpAddress;
                         }

@@ -148,7 +148,7 @@ namespace Melmevo.LabSatAPI
             // This throws if neither Connect overload has created TelnetConnection.
             TelnetConnection.Write(command);
 
-            string stringBuilder = "";
+            string response = "";
             string receivedText = "";
             bool receivedCharacters = false;
 
@@ -170,21 +170,21 @@ namespace Melmevo.LabSatAPI
 
                 // Each read's text is appended in arrival order, so the result holds the whole
                 // reply and not only the last chunk.
-                stringBuilder += receivedText;
+                response += receivedText;
             }
 
             // Whitespace-only replies are not logged but are still returned unchanged.
-            if(!string.IsNullOrWhiteSpace(stringBuilder))
+            if(!string.IsNullOrWhiteSpace(response))
             {
                 if(LabSatAPISettings.GetLabSatAPISettings().OutputDebugInformation)
                 {
-                    Console.WriteLine(stringBuilder);
-                    Trace.WriteLine(stringBuilder);
-                    logger.Info(command + Environment.NewLine + stringBuilder);
+                    Console.WriteLine(response);
+                    Trace.WriteLine(response);
+                    logger.Info(command + Environment.NewLine + response);
                 }
             }
 
-            return stringBuilder;
+            return response;
         }
     }
 }
