@@ -37,14 +37,13 @@ namespace Melmevo.LabSat3WBAPI
         LabSatAPI.ILabSatCommandParameters GetCommandParameters()
         {
             // Unlike attenuation, all flags are always sent here, even when no channel is chosen.
-            var parameters = new MuteCommandParams();
+            var parameters = new MuteCommandParams
             {
-                parameters.Mute = ComBase.GetYesNoOrNotSet(Options.Mute);
-                parameters.SetCh3 = ComBase.GetYesNoOrNotSet(Options.ApplyToCh3);
-                parameters.SetCh2 = ComBase.GetYesNoOrNotSet(Options.ApplyToCh2);
-                parameters.SetCh1 = ComBase.GetYesNoOrNotSet(Options.ApplyToCh1);
-                
-            }
+                Mute = ComBase.GetYesNoOrNotSet(Options.Mute),
+                SetCh3 = ComBase.GetYesNoOrNotSet(Options.ApplyToCh3),
+                SetCh2 = ComBase.GetYesNoOrNotSet(Options.ApplyToCh2),
+                SetCh1 = ComBase.GetYesNoOrNotSet(Options.ApplyToCh1)
+            };
             return parameters;
         }
     }

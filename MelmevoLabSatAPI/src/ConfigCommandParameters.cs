@@ -99,8 +99,7 @@ namespace Melmevo.LabSatAPI
                 // sent.
                 if (this.SetTimeOnDevice != null && this.SetTimeOnDevice != DateTime.MinValue)
                 {
-                    DateTime tmpDT= Convert.ToDateTime(this.SetTimeOnDevice);
-                    retVal = tmpDT.ToString("y:M:d:HH:mm:sss");
+                    retVal = this.SetTimeOnDevice.Value.ToString("y:M:d:HH:mm:sss");
                 }
                 return retVal;
             } 
