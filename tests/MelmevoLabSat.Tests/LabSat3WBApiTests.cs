@@ -7,7 +7,8 @@ namespace MelmevoLabSat.Tests
     using YesNoNotSet = Melmevo.LabSatAPI.YesNoNotSet;
 
     /// <summary>
-    /// Jobs W1 to W16, run through the 3 Wideband API's LabSatApiCom against the device stand-in.
+    /// Every job of Melmevo.LabSat3WBAPI, run through its own LabSatApiCom against the device
+    /// stand-in.
     /// </summary>
     [Collection("Device")]
     public class LabSat3WBApiTests
@@ -18,7 +19,7 @@ namespace MelmevoLabSat.Tests
         /// The target by IP address is the one every other test here uses.
         /// </summary>
         [Fact]
-        public void W1_TargetByVersionAndSerialNamesTheHost()
+        public void TargetByVersionAndSerialNamesTheHost()
         {
             this.api.Version = 3;
             this.api.SerialNumberOrIpAddress = "123";
@@ -27,7 +28,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W2_AttenuationPerChannel()
+        public void AttenuationPerChannel()
         {
             this.api.Attenuation.Options.AttenuationLevel = 10;
             this.api.Attenuation.Options.ApplyToCh1 = YesNoNotSet.Yes;
@@ -36,7 +37,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W3_ConfigConstellation()
+        public void ConfigConstellation()
         {
             IConfigConstellationCommandComOptions options = this.api.Config.ConfigConstellation.Options;
             options.Quantization = Quantization._2;
@@ -47,7 +48,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W4_ConfigPlay()
+        public void ConfigPlay()
         {
             this.api.Config.ConfigPlay.Options.Loop = YesNoNotSet.Yes;
             this.api.Config.ConfigPlay.Options.PauseBeforeLoop = 5;
@@ -55,7 +56,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W5_ConfigSetup()
+        public void ConfigSetup()
         {
             IConfigSetupCommandComOptions options = this.api.Config.ConfigSetup.Options;
             // Reset drops an earlier time, so none is sent.
@@ -71,7 +72,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W6_ConfigDisplay()
+        public void ConfigDisplay()
         {
             IConfigSetupDisplayCommandComOptions options = this.api.Config.ConfigSetupDisplay.Options;
             options.Contrast = 5;
@@ -82,7 +83,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W7_ConfigCan()
+        public void ConfigCan()
         {
             IConfigSetupCanCommandComOptions options = this.api.Config.ConfigSetupCan.Options;
             options.SilentRecording = YesNoNotSet.Yes;
@@ -94,7 +95,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W8_ConfigRS232()
+        public void ConfigRS232()
         {
             IConfigSetupRS232CommandComOptions options = this.api.Config.ConfigSetupRS232.Options;
             options.LogFile = YesNoNotSet.Yes;
@@ -107,13 +108,13 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W9_Find()
+        public void Find()
         {
             LabSatApiTests.AssertRun(this.api.Find.Command, "FIND");
         }
 
         [Fact]
-        public void W10_Type()
+        public void DeviceType()
         {
             this.api.GetLabSatType.Command.Run();
             Assert.Equal("TYPE" + Environment.NewLine, this.api.GetLabSatType.Command.CommandText);
@@ -121,7 +122,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W11_Media()
+        public void Media()
         {
             this.api.Media.Options.ChangeDirectoryUpOneLevel = YesNoNotSet.Yes;
             this.api.Media.Options.ListDirectoriesAndFiles = YesNoNotSet.Yes;
@@ -130,7 +131,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W12_Monitor()
+        public void Monitor()
         {
             this.api.Monitor.Options.NmeaEnabled = YesNoNotSet.No;
             this.api.Monitor.Options.CNO = YesNoNotSet.Yes;
@@ -139,7 +140,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W13_MutePerChannel()
+        public void MutePerChannel()
         {
             this.api.Mute.Options.Mute = YesNoNotSet.Yes;
             this.api.Mute.Options.ApplyToCh2 = YesNoNotSet.Yes;
@@ -147,7 +148,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W14_PlayFileThenStop()
+        public void PlayFileThenStop()
         {
             this.api.PlayFile.Options.FileName = "drive1";
             this.api.PlayFile.Options.FromSeconds = 12.5;
@@ -160,7 +161,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W15_RecordFileThenStop()
+        public void RecordFileThenStop()
         {
             this.api.RecordFile.Options.FileName = "rec1";
             this.api.RecordFile.Options.RecordForSeconds = 30;
@@ -172,7 +173,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void W16_QueryStatus()
+        public void QueryStatus()
         {
             this.api.Attenuation.Options.AttenuationLevel = 12;
             this.api.Attenuation.Options.ApplyToCh2 = YesNoNotSet.Yes;

@@ -7,7 +7,8 @@ namespace MelmevoLabSat.Tests
     using Xunit;
 
     /// <summary>
-    /// Jobs A1 to A21, run through LabSatApiCom as a COM client does, against the device stand-in.
+    /// Every job of Melmevo.LabSatAPI, run through LabSatApiCom as a COM client does, against the
+    /// device stand-in.
     /// </summary>
     [Collection("Device")]
     public class LabSatApiTests
@@ -28,7 +29,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A1_IpAddressReplacesAnEarlierSerialTarget()
+        public void IpAddressReplacesAnEarlierSerialTarget()
         {
             this.api.Version = 3;
             this.api.SerialNumberOrIpAddress = "123";
@@ -37,7 +38,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A2_VersionAndSerialNameTheHost()
+        public void VersionAndSerialNameTheHost()
         {
             this.api.Version = 3;
             this.api.SerialNumberOrIpAddress = "123";
@@ -46,7 +47,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A3_Attenuation()
+        public void Attenuation()
         {
             this.api.Attenuation.Options.AttenuationLevel = 10;
             this.api.Attenuation.Options.ApplyToGps = YesNoNotSet.Yes;
@@ -55,7 +56,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A4_ConfigConstellation()
+        public void ConfigConstellation()
         {
             IConfigConstellationCommandComOptions options = this.api.Config.ConfigConstellation.Options;
             options.IsGpsEnabled = YesNoNotSet.Yes;
@@ -65,7 +66,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A5_ConfigPlay()
+        public void ConfigPlay()
         {
             this.api.Config.ConfigPlay.Options.Loop = YesNoNotSet.Yes;
             this.api.Config.ConfigPlay.Options.PauseBeforeLoop = 5;
@@ -73,7 +74,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A6_ConfigSetupWithATimeTurnsUtcOff()
+        public void ConfigSetupWithATimeTurnsUtcOff()
         {
             IConfigSetupCommandComOptions options = this.api.Config.ConfigSetup.Options;
             options.PowerSavingMode = YesNoNotSet.No;
@@ -92,7 +93,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A7_ConfigDisplaySendsAFlaggedZero()
+        public void ConfigDisplaySendsAFlaggedZero()
         {
             IConfigSetupDisplayCommandComOptions options = this.api.Config.ConfigSetupDisplay.Options;
             options.Contrast = 5;
@@ -103,7 +104,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A8_ConfigCan()
+        public void ConfigCan()
         {
             IConfigSetupCanCommandComOptions options = this.api.Config.ConfigSetupCan.Options;
             options.RecordingMode = CanRecordingModeCom.FILE;
@@ -113,13 +114,13 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A9_Find()
+        public void Find()
         {
             AssertRun(this.api.Find.Command, "FIND");
         }
 
         [Fact]
-        public void A10_TypeReturnsTheDeviceIdentity()
+        public void TypeReturnsTheDeviceIdentity()
         {
             this.api.GetLabSatType.Command.Run();
             Assert.Equal("TYPE" + Environment.NewLine, this.api.GetLabSatType.Command.CommandText);
@@ -127,7 +128,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A11_Media()
+        public void Media()
         {
             this.api.Media.Options.ChangeMediaTypeTo = MediaTypeCom.USB;
             this.api.Media.Options.ChangeDirectoryUpOneLevel = YesNoNotSet.Yes;
@@ -137,14 +138,14 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A12_Monitor()
+        public void Monitor()
         {
             this.api.Monitor.Options.NmeaEnabled = YesNoNotSet.Yes;
             AssertRun(this.api.Monitor.Command, "MON:NMEA:ON");
         }
 
         [Fact]
-        public void A13_Mute()
+        public void Mute()
         {
             this.api.Mute.Options.IsMute = YesNoNotSet.Yes;
             this.api.Mute.Options.ApplyToGlonass = YesNoNotSet.Yes;
@@ -152,7 +153,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A14_Noise()
+        public void Noise()
         {
             this.api.Noise.Options.NoiseLevel = 20;
             this.api.Noise.Options.ApplyToGps = YesNoNotSet.Yes;
@@ -160,7 +161,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A15_PlayFileThenStop()
+        public void PlayFileThenStop()
         {
             this.api.PlayFile.Options.FileName = "drive1";
             this.api.PlayFile.Options.FromSeconds = 12.5;
@@ -173,7 +174,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A16_RecordFileThenStop()
+        public void RecordFileThenStop()
         {
             this.api.RecordFile.Options.FileName = "rec1";
             this.api.RecordFile.Options.RecordForSeconds = 30;
@@ -185,7 +186,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A17_QueryStatusReturnsTheLastLineAccepted()
+        public void QueryStatusReturnsTheLastLineAccepted()
         {
             this.api.Mute.Options.IsMute = YesNoNotSet.No;
             this.api.Mute.Command.Run();
@@ -195,7 +196,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A18_LogCommandsOnlyBuildsTheTextWithoutConnecting()
+        public void LogCommandsOnlyBuildsTheTextWithoutConnecting()
         {
             this.api.SerialNumberOrIpAddress = "127.0.0.2";
             this.api.Monitor.Options.NmeaEnabled = YesNoNotSet.No;
@@ -214,7 +215,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A19_DebugOutputWritesConnectionCommandAndReply()
+        public void DebugOutputWritesConnectionCommandAndReply()
         {
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
@@ -237,7 +238,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A20_StatusIsQueriedAndLoggedAfterEachCommand()
+        public void StatusIsQueriedAndLoggedAfterEachCommand()
         {
             string file = Guid.NewGuid().ToString("N");
             this.api.RecordFile.Options.FileName = file;
@@ -263,7 +264,7 @@ namespace MelmevoLabSat.Tests
         }
 
         [Fact]
-        public void A21_ErrorReplySetsErrorEncountered()
+        public void ErrorReplySetsErrorEncountered()
         {
             NoiseCommand noise = new NoiseCommand("127.0.0.1");
             noise.Execute(new NoiseCommandParameters { NoiseLevel = 64 });
